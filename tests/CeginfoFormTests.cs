@@ -8,12 +8,18 @@ public class CeginfoFormTests {
     // Shows the dialog for ci, notes whether accept (button2) and fee notice (button3) are
     // visible once it is shown, then clicks the named button.
     internal static DialogResult Show(Ceginfo ci, string click, out bool accept, out bool fee) {
+        // Under Mono, the web request behind the service call posts its completion to the UI
+        // thread's context, which the synchronous call in Load blocks until it times out.
+        WindowsFormsSynchronizationContext.AutoInstall = false;
         bool a = false, f = false;
         using (CeginfoForm form = new CeginfoForm(ci)) {
             form.Shown += (s, e) => {
                 a = Button(form, "button2").Visible;
                 f = Button(form, "button3").Visible;
                 Button(form, click).PerformClick();
+                if (form.DialogResult == DialogResult.None) {
+                    form.Close();
+                }
             };
             DialogResult result = form.ShowDialog();
             accept = a;
