@@ -15,6 +15,7 @@ namespace CisService {
         /// sets it.
         /// </summary>
         public static DateTime Subscription;
+        static readonly string[] companies = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "companies.txt"));
         static int lookups;
 
         public bool ciservice(out SvcCeginfo x, string a, string b, string d, string m, int l, int p) {
@@ -25,7 +26,7 @@ namespace CisService {
                 x.Lejarat = Subscription;
                 return true;
             }
-            foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "companies.txt"))) {
+            foreach (string line in companies) {
                 string[] f = line.Split('\t');
                 if (f[0] != a) {
                     continue;
