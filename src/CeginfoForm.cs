@@ -134,6 +134,9 @@ namespace CompanyInformationservices {
                 button2.Visible = CompanyInfo.Atadkell;
                 button3.Visible = CompanyInfo.Dijbekerokell;
             }
+            // From here Dijbekerokell reports the user's request, not the service's offer, so a
+            // dialog closed without a button is not taken as a fee-notice request.
+            CompanyInfo.Dijbekerokell = false;
         }
         private void button3_Click(object sender, EventArgs e) {
             // A fee-notice request closes with Cancel, just like button1. The caller can tell them

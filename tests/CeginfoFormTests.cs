@@ -6,7 +6,8 @@ using Xunit;
 
 public class CeginfoFormTests {
     // Shows the dialog for ci, notes whether accept (button2) and fee notice (button3) are
-    // visible once it is shown, then clicks the named button.
+    // visible once it is shown, then clicks the named button, or with none closes the dialog as
+    // its close box does.
     internal static DialogResult Show(Ceginfo ci, string click, out bool accept, out bool fee) {
         // Under Mono, the web request behind the service call posts its completion to the UI
         // thread's context, which the synchronous call in Load blocks until it times out.
@@ -16,7 +17,9 @@ public class CeginfoFormTests {
             form.Shown += (s, e) => {
                 a = Button(form, "button2").Visible;
                 f = Button(form, "button3").Visible;
-                Button(form, click).PerformClick();
+                if (click != null) {
+                    Button(form, click).PerformClick();
+                }
                 if (form.DialogResult == DialogResult.None) {
                     form.Close();
                 }

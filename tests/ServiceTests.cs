@@ -43,12 +43,16 @@ public class ServiceTests : IClassFixture<ServiceTests.Host> {
         bool accept, fee;
         Ceginfo accepted = new Ceginfo { Adoszam = "33333333-2-43" };
         Ceginfo notice = new Ceginfo { Adoszam = "33333333-2-43" };
+        Ceginfo closed = new Ceginfo { Adoszam = "33333333-2-43" };
         CompanyService.Subscription = DateTime.Today.AddDays(10);
         Assert.Equal(DialogResult.OK, CeginfoFormTests.Show(accepted, "button2", out accept, out fee));
         Assert.Equal(DialogResult.Cancel, CeginfoFormTests.Show(notice, "button3", out accept, out fee));
         Assert.True(accepted.Atad);
         Assert.False(accepted.Dijbekerokell);
         Assert.True(notice.Dijbekerokell);
+        Assert.Equal(DialogResult.Cancel, CeginfoFormTests.Show(closed, null, out accept, out fee));
+        Assert.True(fee);
+        Assert.False(closed.Dijbekerokell);
     }
 
     [Fact]
