@@ -10,7 +10,7 @@ namespace CompanyInformationservices {
     public class CeginfoForm : Form {
         public Ceginfo CompanyInfo;
         private System.ComponentModel.IContainer components;
-        private WebBrowser err;
+        private WebBrowser browser;
         private Button button1;
         private Button button2;
         private Button button3;
@@ -88,13 +88,13 @@ namespace CompanyInformationservices {
                 if (CompanyInfo.Errorcode == 101) {
                     button2.Visible = false;
                     button3.Visible = true;
-                    err.Navigate(StringResources.Get(882));
+                    browser.Navigate(StringResources.Get(882));
                 } else {
                     // Error text comes from the service or resources and is HTML-encoded, so
                     // characters like < and & show as text instead of changing the page.
                     String mtext = StringResources.Get(1016) + WebUtility.HtmlEncode(CompanyInfo.Error) + StringResources.Get(1028)
                         ;
-                    err.DocumentText = StringResources.Get(1042)
+                    browser.DocumentText = StringResources.Get(1042)
                         + style + StringResources.Get(1190)
                         + mtext + StringResources.Get(1220)
                         ;
@@ -125,7 +125,7 @@ namespace CompanyInformationservices {
                           , WebUtility.HtmlEncode(CompanyInfo.Email))
                    + String.Format(templatetoken, StringResources.Get(1892)
                           , WebUtility.HtmlEncode(CompanyInfo.Cegjegyzekszam));
-                err.DocumentText = StringResources.Get(1042)
+                browser.DocumentText = StringResources.Get(1042)
                     + style + StringResources.Get(1190)
                     + mtext + StringResources.Get(1220)
                     ;
@@ -151,17 +151,17 @@ namespace CompanyInformationservices {
             base.Dispose(disposing);
         }
         private void InitializeComponent() {
-            this.err = new WebBrowser();
+            this.browser = new WebBrowser();
             this.button1 = new Button();
             this.button2 = new Button();
             this.button3 = new Button();
             this.SuspendLayout();
-            this.err.Dock = DockStyle.Top;
-            this.err.Location = new System.Drawing.Point(0, 0);
-            this.err.MinimumSize = new System.Drawing.Size(20, 20);
-            this.err.Name = StringResources.Get(1928);
-            this.err.Size = new System.Drawing.Size(658, 250);
-            this.err.TabIndex = 0;
+            this.browser.Dock = DockStyle.Top;
+            this.browser.Location = new System.Drawing.Point(0, 0);
+            this.browser.MinimumSize = new System.Drawing.Size(20, 20);
+            this.browser.Name = StringResources.Get(1928);
+            this.browser.Size = new System.Drawing.Size(658, 250);
+            this.browser.TabIndex = 0;
             this.button1.Location = new System.Drawing.Point(566, 278);
             this.button1.Name = StringResources.Get(1938);
             this.button1.Size = new System.Drawing.Size(75, 23);
@@ -189,7 +189,7 @@ namespace CompanyInformationservices {
             this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
-            this.Controls.Add(this.err);
+            this.Controls.Add(this.browser);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = StringResources.Get(2044);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
