@@ -9,7 +9,7 @@ namespace CompanyInformationservices {
     /// </summary>
     public class CeginfoForm : Form {
         public Ceginfo CompanyInfo;
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
         private WebBrowser browser;
         private Button button1;
         private Button button2;
@@ -19,7 +19,6 @@ namespace CompanyInformationservices {
         /// into it, so it is read after the dialog closes.
         /// </summary>
         public CeginfoForm(Ceginfo _ci) {
-            components = null;
             InitializeComponent();
             CompanyInfo = _ci;
         }
